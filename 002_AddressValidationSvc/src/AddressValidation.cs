@@ -33,8 +33,8 @@ namespace AddressValidationSvc
 
 		static void Run()
 		{
-			LogMessage("Starting AddressValidation with " + AppDomain.CurrentDomain.BaseDirectory + AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-			RemotingConfiguration.Configure(AppDomain.CurrentDomain.BaseDirectory + AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+			LogMessage("Starting AddressValidation with " + AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+			RemotingConfiguration.Configure(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
 		}
 
 		static bool IsService
@@ -45,7 +45,16 @@ namespace AddressValidationSvc
 				{
                     _IsService = 0;
                     
-                    ServiceController[] services = ServiceController.GetServices();
+                    ServiceController[] services;
+                    try
+                    {
+                        services = ServiceController.GetServices();
+                    }
+                    catch (Exception)
+                    {
+                        // Where the service list cannot be read (Mono), it runs as a console program.
+                        services = new ServiceController[0];
+                    }
 					foreach (ServiceController service in services)
 					{
                         if (service.ServiceName.Equals("AddressValidation"))

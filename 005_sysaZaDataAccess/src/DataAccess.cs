@@ -32,6 +32,9 @@ namespace sysaZa.DataAccess
 			sqlCmd = new SqlCommand();
 			sqlCmd.Connection = sqlConnection;
 			sqlDAdapt = new SqlDataAdapter(sqlCmd);
+			// Where no COM+ calls Construct, the ConstructionEnabled default applies, as COM+
+			// would pass it.
+			connectString = ((ConstructionEnabledAttribute)Attribute.GetCustomAttribute(typeof(DataAccess), typeof(ConstructionEnabledAttribute))).Default;
 		}
 
 		/// <summary>

@@ -88,7 +88,7 @@ namespace sysaZa.DataAccess
 		/// date-range overload.
 		/// </summary>
 		[AutoComplete]
-		public void ListEvents(int participantId, out ListEventsData outEvents)
+		public void ListEvents(int participantId, ref ListEventsData outEvents)
 		{
 			try
 			{
@@ -117,7 +117,7 @@ namespace sysaZa.DataAccess
 		/// range.
 		/// </summary>
 		[AutoComplete]
-		public void ListEvents(int participantId, System.DateTime startDate, System.DateTime endDate, out ListEventsData outEvents)
+		public void ListEvents(int participantId, System.DateTime startDate, System.DateTime endDate, ref ListEventsData outEvents)
 		{
 			try
 			{
