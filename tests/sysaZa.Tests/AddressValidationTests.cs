@@ -45,7 +45,8 @@ namespace sysaZa.Tests
 			}
 			finally
 			{
-				host.StandardInput.WriteLine();
+				if (!host.HasExited)
+					host.StandardInput.WriteLine();
 				if (!host.WaitForExit(5000))
 					host.Kill();
 			}
