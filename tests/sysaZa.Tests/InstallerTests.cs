@@ -15,7 +15,7 @@ namespace sysaZa.Tests
 		const string SysDb = "sysaza_installtest";
 		const string AddrDb = "address_installtest";
 		static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
-		static readonly string Root = Path.GetFullPath(Path.Combine(Bin, "../../../../../"));
+		static readonly string Root = Databases.Root.TrimEnd('/') + "/";
 
 		// Runs the installutil stand-in on this folder's dorvaVo.dll; returns its exit code.
 		static int Host(string args, out string output)
