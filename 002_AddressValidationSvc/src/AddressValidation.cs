@@ -57,7 +57,8 @@ namespace AddressValidationSvc
                     }
 					foreach (ServiceController service in services)
 					{
-                        if (service.ServiceName.Equals("AddressValidation"))
+                        // Installed, but started from a console, it still runs as a console program.
+                        if (service.ServiceName.Equals("AddressValidation") && !Environment.UserInteractive)
                         {
                             _IsService = 1;
                             break;

@@ -27,6 +27,8 @@ namespace sysaZa.DataAccess
 			{
 				outCategories =  new ListCategoriesData();
 				procName = "usp_get_categories_by_customer";
+				sqlCmd.Parameters.Clear();
+				sqlDAdapt.TableMappings.Clear();
 				
                 sqlCmd.Parameters.Add(
 					GetSQLParameter(
@@ -60,6 +62,7 @@ namespace sysaZa.DataAccess
 			try
 			{
 				procName = "usp_insert_customer";
+				sqlCmd.Parameters.Clear();
 				sqlCmd.Parameters.Add(GetSQLParameter("@email_address",SqlDbType.VarChar,50,emailAddress,ParameterDirection.Input));
 				// Output parameter starting as null; the procedure is expected to set it to the
 				// new id.

@@ -14,8 +14,8 @@ namespace sysaZa.DataAccess
 		//SQL dependent code
 		internal SqlDataAdapter sqlDAdapt;
 		/// <summary>
-		/// Shared by every call on this instance; parameters and table mappings are only added,
-		/// never cleared, so a second call on the same object sends the earlier parameters again.
+		/// Shared by every call on this instance; a component whose methods have no AutoComplete,
+		/// and so may serve several calls, clears its parameters and table mappings first.
 		/// </summary>
 		internal SqlCommand sqlCmd;
 		internal string procName = "";
@@ -63,6 +63,10 @@ namespace sysaZa.DataAccess
 			{
 				throw;
 			}
+			finally
+			{
+				sqlConnection.Close();
+			}
 		}
 
 
@@ -83,6 +87,10 @@ namespace sysaZa.DataAccess
 			{
 				throw(ex);
 			}
+			finally
+			{
+				sqlConnection.Close();
+			}
 		}
 
 		/// <summary>
@@ -101,6 +109,10 @@ namespace sysaZa.DataAccess
 			catch 
 			{
 				throw;
+			}
+			finally
+			{
+				sqlConnection.Close();
 			}
 		}
 
@@ -131,7 +143,8 @@ namespace sysaZa.DataAccess
 
 		/// <summary>
 		/// The connection string is only applied while the connection is not open, because it
-		/// cannot be changed on an open connection. The connection is never closed here.
+		/// cannot be changed on an open connection. GetDataSet, RunSQLReturnDS and Execute close it
+		/// when they finish.
 		/// </summary>
 		internal virtual void OpenConnection() 
 		{

@@ -40,6 +40,8 @@ namespace sysaZa.DataAccess
 			{
 				outEvent =  new EventData();
 				procName = "usp_get_event_detail";
+				sqlCmd.Parameters.Clear();
+				sqlDAdapt.TableMappings.Clear();
 			
 				sqlCmd.Parameters.Add(
 					GetSQLParameter(
@@ -91,6 +93,8 @@ namespace sysaZa.DataAccess
 				outEvents =  new ListEventsData();
 				//set the procedure to be run
 				procName = "usp_get_events_by_date_range";
+				sqlCmd.Parameters.Clear();
+				sqlDAdapt.TableMappings.Clear();
 				//build the parameters the procedure expects
 
 				//add the source date range

@@ -25,11 +25,12 @@ namespace sysaZa.DataAccess
 
 			try
 			{
-				// Each call adds another listener to the process-wide Trace.Listeners collection,
-				// so trace output repeats once per earlier call.
+				// The listener joins the process-wide Trace.Listeners collection only where no
+				// default listener is there yet, so calls do not add one each.
 				DefaultTraceListener traceListener = new DefaultTraceListener();
 				
-				Trace.Listeners.Add(traceListener);
+				if (Trace.Listeners[traceListener.Name] == null)
+					Trace.Listeners.Add(traceListener);
 				Trace.WriteLine("Creating OrderData");
 				dsOut = new OrderData();
 				

@@ -30,6 +30,7 @@ namespace sysaZa.Security{
 					}
 				}
 			} catch (Exception) {
+				throw;
 			}
 		}
 

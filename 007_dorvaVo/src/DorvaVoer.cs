@@ -580,6 +580,7 @@ namespace dorvaVo
 			this._DotNetDir		= installRoot + version + @"\";
 
 			Log(".NET found in \"" + this._DotNetDir + "\".");
+			regKey.Close();
 			regKey = null;
 		}
 		//-----------------------------------------

@@ -36,6 +36,7 @@ namespace dorvaVo
 			// Both checks run before anything is written, so a missing site or an existing
 			// directory fails with no change. A failure after the first commit leaves the new
 			// directory in place, and a repeat call then throws VirtualDirectoryExistsException.
+			DirectoryEntry IISWebServer = null, vDir = null;
 			try
 			{
 				// "Ensures that the local instance of the default website is present and available"
@@ -47,21 +48,21 @@ namespace dorvaVo
 					throw new VirtualDirectoryExistsException("Virtual directory " + directoryName + " already exists.");
 
 				// "The IIS Web Server accessor object"
-				DirectoryEntry IISWebServer = 
+				IISWebServer = 
 					new DirectoryEntry("IIS://" + _server + "/W3SVC/1" + "/Root");
 				
 				// "Create the new virtual directory"
-				DirectoryEntry vDir = IISWebServer.Children.Add(directoryName, "IIsWebVirtualDir");
+				vDir = IISWebServer.Children.Add(directoryName, "IIsWebVirtualDir");
 
 				// "Commit the new virtual directory"
 				vDir.CommitChanges();
 				
 				// "Set the application level security"
-				vDir.Properties["AccessExecute"][0] = true;
-				vDir.Properties["AccessWrite"][0] = true;
+				vDir.Properties["AccessExecute"][0] = false;
+				vDir.Properties["AccessWrite"][0] = false;
 				vDir.Properties["AccessScript"][0] = true;
 				vDir.Properties["AccessRead"][0] = true;
-				vDir.Properties["AccessSource"][0] = true;
+				vDir.Properties["AccessSource"][0] = false;
 
 				// "Set the physical path to the virtual directory"
 				vDir.Properties["Path"][0] = path;
@@ -86,6 +87,11 @@ namespace dorvaVo
 			{
 				throw ex;
 			}
+			finally
+			{
+				if (vDir != null) vDir.Dispose();
+				if (IISWebServer != null) IISWebServer.Dispose();
+			}
 		}
 		
 		/// <summary>
@@ -95,6 +101,7 @@ namespace dorvaVo
 		{
 			// Both existence checks run before any change. The application is deleted before the
 			// directory is removed, so if AppDelete fails the directory remains.
+			DirectoryEntry vRoot = null, IISWebServer = null;
 			try
 			{
 				// "Ensures that the local instance of the default website is present and available"
@@ -106,10 +113,10 @@ namespace dorvaVo
 					throw new VirtualDirectoryNotFoundException("Virtual directory " + directoryName + " does not exists.");
 				
 				// "Get the root object of the virtual directory to be removed"
-				DirectoryEntry vRoot = new DirectoryEntry("IIS://" + _server + "/W3SVC/1" + "/Root/" + directoryName);
+				vRoot = new DirectoryEntry("IIS://" + _server + "/W3SVC/1" + "/Root/" + directoryName);
 				
 				// "The IIS Web Server accessor object"
-				DirectoryEntry IISWebServer = new DirectoryEntry("IIS://" + _server + "/W3SVC/1" + "/Root");
+				IISWebServer = new DirectoryEntry("IIS://" + _server + "/W3SVC/1" + "/Root");
 				
 				// "Delete the application within the virtual directory"
 				vRoot.Invoke("AppDelete", null);
@@ -120,6 +127,11 @@ namespace dorvaVo
 			catch (Exception ex)
 			{
 				throw ex;
+			}
+			finally
+			{
+				if (vRoot != null) vRoot.Dispose();
+				if (IISWebServer != null) IISWebServer.Dispose();
 			}
 		}
 		#endregion

@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Diagnostics;
 using sysaZa.BusinessFacade;
 using sysaZa.Data;
 using Xunit;
@@ -47,6 +48,16 @@ namespace sysaZa.Tests
 		public void CreditCardTypes()
 		{
 			Assert.Equal(3, new CreditCard().ListCreditCardTypes().CreditCardTypes.Count);
+
+			// More live components than the connection pool holds: each call hands its connection back.
+			ListCreditCardTypesData d = null;
+			sysaZa.DataAccess.CreditCard[] held = new sysaZa.DataAccess.CreditCard[101];
+			for (int i = 0; i < held.Length; i++)
+			{
+				held[i] = new sysaZa.DataAccess.CreditCard();
+				held[i].ListCreditCardTypes(out d);
+			}
+			Assert.Equal(3, d.CreditCardTypes.Count);
 		}
 
 		[Fact]
@@ -54,6 +65,14 @@ namespace sysaZa.Tests
 		{
 			Assert.True(new Customer().Add("new.customer@example.com") > 2);
 			Assert.Equal(2, new Customer().ListCategories(1).Categories.Count);
+
+			// One component used for several calls sends only each call's own parameters.
+			sysaZa.DataAccess.Customer c = new sysaZa.DataAccess.Customer();
+			ListCategoriesData first, second;
+			c.ListCategories(1, out first);
+			c.ListCategories(1, out second);
+			Assert.Equal(2, second.Categories.Count);
+			Assert.NotEqual(c.Add("same.component@example.com"), c.Add("same.component.2@example.com"));
 		}
 
 		[Fact]
@@ -156,8 +175,10 @@ namespace sysaZa.Tests
 		{
 			Order order = new Order();
 			Assert.Throws<SqlException>(() => order.ReserveSeats(1, 5, 11));
+			int listeners = Trace.Listeners.Count;
 			OrderData first = order.ReserveSeats(1, 5, 2), second = order.ReserveSeats(1, 5, 2);
 			Assert.Equal(2, second.SeatDetails.Count);
+			Assert.Equal(listeners, Trace.Listeners.Count);
 			foreach (OrderData.SeatDetail s in first.SeatDetails)
 				Assert.Empty(second.SeatDetails.Select("seat_id = " + s.SeatID));
 		}

@@ -23,6 +23,9 @@ namespace sysaZa.Tests
 			d = Section("<authIPAddress><allow address=\"127.0.0.1\"/></authIPAddress>");
 			Assert.True(d.AllowAddress("127.0.0.1"));
 			Assert.False(d.AllowAddress("127.0.0.10"));
+
+			// An entry without an address is a configuration error, not the end of the list.
+			Assert.ThrowsAny<System.Exception>(() => Section("<authIPAddress><allow address=\"*\"/><deny/><deny address=\"10.1.1.1\"/></authIPAddress>"));
 		}
 
 		[Fact]
