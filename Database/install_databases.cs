@@ -1,7 +1,7 @@
 // Makes the sysaZa and Address databases through dorvaVo.DatabaseInstaller, in the steps and with
 // the values of DorvaVoer.Install, which stops at COM+ registration where there is no COM+ and
 // rolls them back. Run from the checkout root after the build:
-//   csharp -r:System.Data -r:007_dorvaVo/bin/Debug/net48/dorvaVo.dll Database/install_databases.cs
+//   csharp -r:System.Data -r:dorvaVo/bin/Debug/net48/dorvaVo.dll Database/install_databases.cs
 using System.Data;
 using System.Data.SqlClient;
 using dorvaVo;

@@ -32,7 +32,7 @@ namespace sysaZa.Tests
 		[Fact]
 		public void RemotingHostValidatesForARemoteCaller()
 		{
-			string exe = Path.Combine(Databases.Root, "002_AddressValidationSvc/bin/" + Databases.Configuration + "/net48/AddressValidationSvc.exe");
+			string exe = Path.Combine(Databases.Root, "AddressValidationSvc/bin/" + Databases.Configuration + "/net48/AddressValidationSvc.exe");
 			var host = Databases.Start("mono", "\"" + exe + "\"");
 			try
 			{

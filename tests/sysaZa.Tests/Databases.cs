@@ -15,7 +15,7 @@ namespace sysaZa.Tests
 
 		public Databases()
 		{
-			Process p = Start("csharp", "-r:System.Data -r:007_dorvaVo/bin/" + Configuration + "/net48/dorvaVo.dll Database/install_databases.cs");
+			Process p = Start("csharp", "-r:System.Data -r:dorvaVo/bin/" + Configuration + "/net48/dorvaVo.dll Database/install_databases.cs");
 			string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
 			p.WaitForExit();
 			if (p.ExitCode != 0 || !output.Contains("databases made"))

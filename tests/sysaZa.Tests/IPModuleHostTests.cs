@@ -22,7 +22,7 @@ namespace sysaZa.Tests
 			Port = ((IPEndPoint)free.LocalEndpoint).Port;
 			free.Stop();
 			string exe = Path.Combine(Databases.Root, "stubs/AspNetHost/bin/" + Databases.Configuration + "/net48/AspNetHost.exe");
-			host = Databases.Start("mono", "\"" + exe + "\" --address 127.0.0.1 --port " + Port + " --root \"" + Path.Combine(Databases.Root, "006_sysaZaSecurity/example") + "\"");
+			host = Databases.Start("mono", "\"" + exe + "\" --address 127.0.0.1 --port " + Port + " --root \"" + Path.Combine(Databases.Root, "sysaZa.Security/example") + "\"");
 			string line = host.StandardOutput.ReadLine();
 			if (line == null || !line.StartsWith("Listening"))
 				throw new InvalidOperationException("The host did not start: " + line + host.StandardError.ReadToEnd());
