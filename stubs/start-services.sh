@@ -29,8 +29,6 @@ port_open || { echo "SQL Server stand-in did not come up, see /tmp/sqlserver.log
 
 grep -qE '^[^#]*[[:space:]]dbserver\.example([[:space:]]|$)' /etc/hosts || echo '127.0.0.1 dbserver.example' >>/etc/hosts
 
-# End of the services; further sections follow below.
-
 # Mono registry: HKLM Software\Microsoft\.NETFramework InstallRoot and Version, read by the installer.
 key="${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/microsoft/.netframework"
 mkdir -p "$key"

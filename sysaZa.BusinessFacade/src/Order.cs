@@ -34,7 +34,6 @@ namespace sysaZa.BusinessFacade
                 // Trace output marks each step, so a failure can be traced to validation or to the
                 // reservation.
                 System.Diagnostics.Trace.WriteLine("In Reserved Seats");
-                new System.Diagnostics.DefaultTraceListener();
 
                 System.Diagnostics.Trace.WriteLine("Creating OrderRules");
                 brOrder = new Business.Rules.OrderRules();

@@ -67,9 +67,7 @@ namespace sysaZa.BusinessFacade
         public ListRegionsData ListRegions()
         {
             DataAccess.Region dataAccess;
-            // This starting value is always overwritten, because the out parameter below must be
-            // assigned by ListRegions.
-            ListRegionsData regions = default(ListRegionsData);
+            ListRegionsData regions;
 
             try
             {

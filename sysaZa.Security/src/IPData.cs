@@ -51,7 +51,7 @@ namespace sysaZa.Security{
 
 		public void PopulateCollection(StringCollection collection, XmlNode node)
 		{
-			string addresses = ((XmlNode)node.Attributes["address"]).Value;
+			string addresses = node.Attributes["address"].Value;
 			// Entries are stored exactly as split, so "a, b" keeps the leading space on " b" and
 			// will not match a request address.
 			string[] addrArray = addresses.Split(',');
