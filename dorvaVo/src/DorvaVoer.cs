@@ -193,15 +193,14 @@ namespace dorvaVo
                 // argument as by-reference, so values the call writes back into the application
                 // and type-library slots are copied into argsToPass. Index 1 is the application
                 // name and index 2 the type library path.
-                object[] Parms = new object[4];
-                Parms[0] = this._TargetDir + SYSAZA_WEB_BIN_DIR + "sysaZa.Business.dll";
+                object[] argsToPass = new object[4];
+                argsToPass[0] = this._TargetDir + SYSAZA_WEB_BIN_DIR + "sysaZa.Business.dll";
                 // A null application name lets registration take the COM+ application from the
                 // assembly itself. FindOrCreateTargetApplication reuses an existing application of
                 // that name instead of failing.
-                Parms[1] = null;
-                Parms[2] = null;
-                Parms[3] = System.EnterpriseServices.InstallationFlags.FindOrCreateTargetApplication;
-                object[] argsToPass = Parms;
+                argsToPass[1] = null;
+                argsToPass[2] = null;
+                argsToPass[3] = System.EnterpriseServices.InstallationFlags.FindOrCreateTargetApplication;
                 bool[] pass = new bool[4];
                 pass[0] = true;
                 pass[1] = true;
@@ -221,12 +220,11 @@ namespace dorvaVo
                 // Reset so values returned by the Business registration do not carry over.
                 strApp = null;
                 strPackageID = null;
-                Parms = new object[4];
-                Parms[0] = this._TargetDir + SYSAZA_WEB_BIN_DIR + "sysaZa.DataAccess.dll";
-                Parms[1] = null;
-                Parms[2] = null;
-                Parms[3] = System.EnterpriseServices.InstallationFlags.FindOrCreateTargetApplication;
-                argsToPass = Parms;
+                argsToPass = new object[4];
+                argsToPass[0] = this._TargetDir + SYSAZA_WEB_BIN_DIR + "sysaZa.DataAccess.dll";
+                argsToPass[1] = null;
+                argsToPass[2] = null;
+                argsToPass[3] = System.EnterpriseServices.InstallationFlags.FindOrCreateTargetApplication;
                 pass = new bool[4];
                 pass[0] = true;
                 pass[1] = true;
@@ -427,13 +425,13 @@ namespace dorvaVo
                 // Handle component unregistration.
                 //
                 this.Log("Unregistering sysaZa assemblies with COM+.");
-                object objReg = new System.EnterpriseServices.RegistrationHelper();
+                System.EnterpriseServices.RegistrationHelper objReg = new System.EnterpriseServices.RegistrationHelper();
 
                 try
                 {
                     // remove the components from MTS
                     this.Log("Unregistering sysaZa.Business assembly with COM+.");
-                    ((System.EnterpriseServices.RegistrationHelper)objReg).UninstallAssembly(this._TargetDir + SYSAZA_WEB_BIN_DIR + "sysaZa.Business.dll", null, null);
+                    objReg.UninstallAssembly(this._TargetDir + SYSAZA_WEB_BIN_DIR + "sysaZa.Business.dll", null, null);
                 }
                 catch (Exception e)
                 {
@@ -443,7 +441,7 @@ namespace dorvaVo
                 try
                 {
                     this.Log("Unregistering sysaZa.DataAccess assembly with COM+.");
-                    ((System.EnterpriseServices.RegistrationHelper)objReg).UninstallAssembly(this._TargetDir + SYSAZA_WEB_BIN_DIR + "sysaZa.DataAccess.dll", null, null);
+                    objReg.UninstallAssembly(this._TargetDir + SYSAZA_WEB_BIN_DIR + "sysaZa.DataAccess.dll", null, null);
                 }
                 catch (Exception e)
                 {
